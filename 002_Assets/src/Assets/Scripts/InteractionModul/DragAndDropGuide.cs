@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DragAndDropGuide : IInteractionGuide
+{
+    public void Deactivate()
+    {    
+    }
+}

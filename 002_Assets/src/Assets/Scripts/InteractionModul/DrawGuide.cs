@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class DrawGuide : IInteractionGuide
+{
+
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+}

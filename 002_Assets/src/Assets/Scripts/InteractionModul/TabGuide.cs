@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class TabGuide : IInteractionGuide
+{
+
+    public SlotSize SizeType;
+
+    public void Deactivate()
+    {  
+    }
+}

@@ -1,0 +1,5 @@
+public enum AchievementTypes
+{
+    MoreOrEqualThanTrackValue = 1,
+    LessOrEqualThanTrackValue = 2
+}

@@ -1,0 +1,11 @@
+public enum DirectionTypes
+{
+    None,
+    Right,
+    Left,
+    Up,
+    Down,
+    All,
+    Vertical,
+    Horizontal
+}

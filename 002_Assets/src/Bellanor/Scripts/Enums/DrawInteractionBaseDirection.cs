@@ -1,0 +1,7 @@
+/// <summary>
+/// For reset after snap
+/// </summary>
+public enum DrawInteractionBaseDirection
+{
+    None, Horizontal, Vertical
+}

@@ -1,0 +1,4 @@
+public enum GizmoVisibility
+{
+    Never = 0, Selection = 1, Always = 2
+}

@@ -1,0 +1,6 @@
+public enum KitchenObjectConsitency
+{
+    Solid,
+    Fill,
+    Fluid
+}

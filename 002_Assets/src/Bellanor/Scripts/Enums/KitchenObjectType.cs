@@ -1,0 +1,8 @@
+public enum KitchenObjectType
+{
+    Ingredient,
+    Dish, 
+    DishTool = 4,
+    Tool = 2, 
+    Button = 3
+}

@@ -1,0 +1,5 @@
+public enum RecipeStates
+{
+    Open = 1,
+    Done = 2
+}

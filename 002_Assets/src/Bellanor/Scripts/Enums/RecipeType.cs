@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public enum RecipeType
+{
+    unlocked,
+    buy,
+    locked
+}

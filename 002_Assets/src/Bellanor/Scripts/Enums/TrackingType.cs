@@ -1,0 +1,6 @@
+public enum TrackingType
+{
+    Additive,
+    Maximum,
+    Minimum
+}

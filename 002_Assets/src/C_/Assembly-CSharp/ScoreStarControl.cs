@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ScoreStarControl : MonoBehaviour {
+
+    public Transform AnimationRoot;
+	
+	public UISprite StarSprite;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class SpeechBubbleControl : MonoBehaviour {
+
+	public UILabel BubbleContent;
+	
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ButtonInteractionControl : MonoBehaviour 
+{
+    public string ScriptToCall;
+    public string MethodToCall;
+
+    void OnDestroy()
+    {
+        GameObjectMgr.Instance.RemoveGameObject(gameObject);
+    }
+}
