@@ -320,7 +320,7 @@ public class RecipeSelectionAnimControl : MonoBehaviour
                     {
                         comp.enabled = true;
                     }
-                    else if (PlayerOperations.GetRecipeType(comp.gameObject.GetComponent<ListElementRecipe>().m_Name) == RecipeType.UNLOCKED)
+                    else if (PlayerOperations.GetRecipeType(comp.gameObject.GetComponent<ListElementRecipe>().m_Name) == RecipeType.unlocked)
                     {
                         comp.enabled = true;
                     }
@@ -353,7 +353,7 @@ public class RecipeSelectionAnimControl : MonoBehaviour
                     {
                         comp.enabled = true;
                     }
-                    else if (PlayerOperations.GetRecipeType(comp.gameObject.GetComponent<ListElementRecipe>().m_Name) == RecipeType.UNLOCKED)
+                    else if (PlayerOperations.GetRecipeType(comp.gameObject.GetComponent<ListElementRecipe>().m_Name) == RecipeType.unlocked)
                     {
                         comp.enabled = true;
                     }

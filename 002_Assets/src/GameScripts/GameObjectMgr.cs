@@ -713,7 +713,7 @@ public class GameObjectMgr : MonoBehaviour
         }
     }
 
-    private static ItemAssetController InitializeNewDefaultInteractionModuleAndReplaceItemController(WorktopSlotController slot, InteractionModulBalancingData balData, KitchenObjectBalancingData managedBD)
+    private ItemAssetController InitializeNewDefaultInteractionModuleAndReplaceItemController(WorktopSlotController slot, InteractionModulBalancingData balData, KitchenObjectBalancingData managedBD)
     {
         string objectPrefabName = GetKitchenObjectPrefabName(managedBD);
         Debug.Log("SceneMgr: InstanciatePrefab " + objectPrefabName);

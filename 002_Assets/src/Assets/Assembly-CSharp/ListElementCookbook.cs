@@ -24,7 +24,7 @@ public class ListElementCookbook : MonoBehaviour {
         m_Name1.text = LocaHelper.Tr(data.NameId);
 		UIAtlas outAtlas = null;
 
-		if (PlayerOperations.GetCookbookType(data) != default(CookbookType))
+		if (PlayerOperations.GetCookbookType(data) != default(RecipeType))
 		{
 			m_BuyIcon.enabled = true;
 		}

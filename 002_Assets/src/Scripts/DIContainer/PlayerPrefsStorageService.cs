@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// IStorageService on Unity's PlayerPrefs.
+/// IStorageService on Unity's PlayerPrefs; the extension objects (voice clips) come from Resources/Voice.
 /// </summary>
 class PlayerPrefsStorageService : IStorageService
 {
@@ -22,7 +22,7 @@ class PlayerPrefsStorageService : IStorageService
 
     public IEnumerator InitializeExtensionContainer(string nameId) { yield break; }
 
-    public object GetExtensionObject(string nameId) { return null; }
+    public object GetExtensionObject(string nameId) { return Resources.Load("Voice/" + nameId); }
 
     public void UnloadExtensionContainers(bool all) { }
 }

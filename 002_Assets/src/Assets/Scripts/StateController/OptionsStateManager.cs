@@ -270,7 +270,7 @@ public class OptionsStateManager : MonoBehaviour {
 		m_BackButtonEnabled = false;
 		
 		if(SceneMgr.Instance.isInMenu)
-			((FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (true));
+			(FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (true);
 		
 		PurchaseSystemManager.ItemPurchased -= PurchaseSystemManager_ItemPurchased;
 		PurchaseSystemManager.ItemPurchased += PurchaseSystemManager_ItemPurchased;
@@ -285,7 +285,7 @@ public class OptionsStateManager : MonoBehaviour {
 	private void CancelPurchase()
 	{
 		if(SceneMgr.Instance.isInMenu)
-			((FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (false));
+			(FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (false);
 		
 		if(SceneMgr.Instance.isInMenu)
 		{
@@ -302,7 +302,7 @@ public class OptionsStateManager : MonoBehaviour {
 	private void PurchaseSystemManager_PurchaseFailed ()
 	{
 		if(SceneMgr.Instance.isInMenu)
-			((FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (false));
+			(FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (false);
 		
 		if(SceneMgr.Instance.isInMenu)
 		{
@@ -378,7 +378,7 @@ public class OptionsStateManager : MonoBehaviour {
 	private void ResumeOptions ()
 	{
 		if(SceneMgr.Instance.isInMenu)
-			((FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (false));
+			(FindObjectOfType (typeof(MainStateMgr)) as MainStateMgr).m_LoadingSpinner.gameObject.SetActive (false);
 		
 		if(SceneMgr.Instance.isInMenu)
 		{

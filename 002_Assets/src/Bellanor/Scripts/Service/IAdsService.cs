@@ -1,3 +1,4 @@
+global using IAdvertisementSystemWrapper = IAdsService;
 using UnityEngine;
 
 internal interface IAdsService

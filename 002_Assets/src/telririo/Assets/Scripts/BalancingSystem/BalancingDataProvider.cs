@@ -223,7 +223,7 @@ public class BalancingDataProvider
         {
             if (data["majorversion"] != null)
             {
-                replacementSettingsData.MinorVersion =
+                replacementSettingsData.MajorVersion =
                     System.Convert.ToInt32((string)data["majorversion"]);
             }
 

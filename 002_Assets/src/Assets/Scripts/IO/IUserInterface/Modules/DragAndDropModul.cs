@@ -5,7 +5,6 @@ using System.Linq;
 
 using UnityEngine;
 
-using Utilities;
 
 public class DragAndDropModul : IInteractionModul
 {

@@ -1,0 +1,7 @@
+using System.Xml.Serialization;
+
+public class PreviewHelpBalancingData
+{
+    [XmlElementAttribute(ElementName="DescriptionId")]
+    public string DescriptionId;
+}
