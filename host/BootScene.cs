@@ -5,10 +5,11 @@ using UnityEngine;
 /// Builds the objects the game's boot scene holds, as the scene file would: GameRoot with CoreStateMgr,
 /// its scene root, overlay, loading curtain and recipe progress bar, the main camera, the managers and
 /// the uScript master. Activating GameRoot wakes them in that order, as Unity loads the scene.
+/// A test may fill the prefab lists the boot scene's GameObjectMgr holds (prefabs, called before the activation).
 /// </summary>
 public static class BootScene
 {
-	public static CoreStateMgr Build()
+	public static CoreStateMgr Build(System.Action<GameObject> prefabs = null)
 	{
 		var root = new GameObject("GameRoot");
 		root.SetActive(false);
@@ -37,8 +38,11 @@ public static class BootScene
 
 		var camera = Child(root, "Main Camera");
 		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0f, 0f, -1000f);
 		var mainCamera = camera.AddComponent<Camera>();
 		mainCamera.orthographic = true;
+		mainCamera.orthographicSize = 384f;
+		camera.AddComponent<UICamera>();
 
 		root.AddComponent<LocaInitializer>();
 		root.AddComponent<SceneMgr>();
@@ -54,8 +58,14 @@ public static class BootScene
 		var zOffsets = root.AddComponent<ZOffsetMgr>();
 		zOffsets.m_Tags = new List<string> { "DraggedObject", "InteractionGuides", "InteractionPatterns", "OpenDoors" };
 		zOffsets.m_ZOffsets = new List<float> { -50f, -40f, -30f, -20f };
+		foreach (string draw in new[] { "Scoop", "Cut", "Peel", "Stir", "Spread", "Knead", "Roll", "Dispers" })
+		{
+			zOffsets.m_Tags.Add("DrawFeedback" + draw);
+			zOffsets.m_ZOffsets.Add(-10f);
+		}
 		Child(root, "_uScript").AddComponent<uScript_MasterComponent>();
 
+		if (prefabs != null) prefabs(root);
 		root.SetActive(true);
 		return core;
 	}

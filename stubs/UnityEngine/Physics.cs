@@ -146,6 +146,7 @@ namespace UnityEngine
 					Vector3 n;
 					if (!Hit(b, ray, out d, out n) || d > distance || (any && d >= hitInfo.distance)) continue;
 					hitInfo = new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d), normal = n };
+					for (int i = 0; i < 3; i++) if (n[i] != 0) hitInfo.point[i] = n[i] < 0 ? b.min[i] : b.max[i];
 					any = true;
 				}
 			}

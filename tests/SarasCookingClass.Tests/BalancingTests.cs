@@ -16,7 +16,6 @@ namespace SarasCookingClass.Tests
 		[Fact]
 		public void GameDataComesFromTheShippedFiles()
 		{
-			TestSetup.FirstStart();
 			List<CookbookData> cookbooks = BalancingDataProvider.GetCookbooks().CookbooksPerApp();
 			var recipes = cookbooks.SelectMany(c => c.GetRecipes().RecipeNames).Select(BalancingDataProvider.GetRecipeBalancingData).ToList();
 			var errors = new StringWriter();
@@ -44,7 +43,8 @@ namespace SarasCookingClass.Tests
 		[Fact]
 		public void ReplacementSettingsOverrideTheShippedValues()
 		{
-			Transform progress = BootWithRecipeProgress();
+			TestSetup.FirstStart();
+			Transform progress = TestSetup.Boot().m_RecipeProgress;
 			Replace(@"{'majorversion':'2','minorversion':'7','moregameslink':'http://games',
 				'recipesminigames':{'" + Pizza + @"':{'steplist':{'1':{'MinigameTime':'1.5','MinigameBasicScore':'25','MinigameMaxScore':'70','MinigameType':'wait'}}}},
 				'recipes':{'gen_lbl_pizzatricolore':{'ScoreLow':'10','ScoreMed':'20','ScoreHigh':'30','Citynumber':'3','Cityname':'gen_lbl_cityname_pisa','UnlockableDecoItem':'cactus','DecorationMaxItems':'5'}},
@@ -91,10 +91,10 @@ namespace SarasCookingClass.Tests
 		[InlineData("cookbooks", false)]
 		[InlineData("recipesminigames", true)]
 		[InlineData("ShopBundleList", true)]
-		public void SettingsMayLackOnlyTheOptionalKeys(string left, bool aborts)
+		public void SettingsMayLackOnlyTheOptionalKeys(string missingKey, bool aborts)
 		{
 			string[] entries = { "'majorversion':'1'", "'moregameslink':'url'", "'cookbooks':{}", "'recipesminigames':{}", "'recipes':{}", "'partsprites':{}", "'ItemList':{}", "'CityList':{}", "'StartingCurrency':'5'", "'ShopBundleList':{}" };
-			string json = "{" + string.Join(",", entries.Where(e => !e.StartsWith("'" + left + "'"))) + "}";
+			string json = "{" + string.Join(",", entries.Where(e => !e.StartsWith("'" + missingKey + "'"))) + "}";
 			try
 			{
 				if (aborts)
@@ -116,36 +116,6 @@ namespace SarasCookingClass.Tests
 		static void Replace(string json)
 		{
 			BalancingDataProvider.SetReplacementSettingsWithVersionCheck(JsonMapper.ToObject(json));
-		}
-
-		static Transform BootWithRecipeProgress()
-		{
-			TestSetup.FirstStart();
-			Engine.Reset();
-			CoreStateMgr core = new GameObject("GameRoot").AddComponent<CoreStateMgr>();
-			core.m_RecipeProgress = new GameObject("RecipeProgress").transform;
-			Add<UILabel>(core.m_RecipeProgress, "Animation/Label");
-			for (int i = 1; i <= 4; i++)
-			{
-				Add<UISprite>(core.m_RecipeProgress, "Animation/Part" + i + "/Animation/1_Image/Icon");
-				Add<UIFilledSprite>(core.m_RecipeProgress, "Animation/Part" + i + "/Animation/3_Progress/Foreground");
-			}
-			return core.m_RecipeProgress;
-		}
-
-		static T Add<T>(Transform root, string path) where T : Component
-		{
-			foreach (string name in path.Split('/'))
-			{
-				Transform child = root.Find(name);
-				if (child == null)
-				{
-					child = new GameObject(name).transform;
-					child.parent = root;
-				}
-				root = child;
-			}
-			return root.gameObject.AddComponent<T>();
 		}
 	}
 }

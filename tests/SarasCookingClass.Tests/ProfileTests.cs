@@ -77,7 +77,7 @@ namespace SarasCookingClass.Tests
 			Assert.Equal(RecipeType.unlocked, PlayerOperations.GetRecipeType("recipe_travel4_chickenlasagne"));
 			Assert.Equal(1, PlayerOperations.CountUnlockedRecipes());
 			Assert.Equal(3, PlayerOperations.GetSoftCurrency());
-			Assert.Equal(new[] { "italyflag" }, PlayerOperations.GetUnlockedDecorationItems());
+			Assert.Equal(new[] { "wrappedcandy", "cherries", "olive", "basilleaves", "italyflag" }, PlayerOperations.GetUnlockedDecorationItems());
 			Assert.True(PlayerOperations.IsDragnDropTutorialDone());
 			Assert.Equal(2, PlayerOperations.GetRecipePlayCount(11));
 		}

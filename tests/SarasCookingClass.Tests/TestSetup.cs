@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,6 +18,17 @@ namespace SarasCookingClass.Tests
 			Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "scc-tests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Application.persistentDataPath);
 			PlayerPrefs.Reload();
+			NewProcess();
+		}
+
+		/// <summary>Static game state a new process would not hold: loaded recipes with their balancing data, purchase listeners.</summary>
+		static void NewProcess()
+		{
+			const BindingFlags hidden = BindingFlags.Static | BindingFlags.NonPublic;
+			RecipeMgr.m_Recipes.Clear();
+			typeof(BalancingDataProvider).GetField("recipeBalancingDatas", hidden).SetValue(null, new List<RecipeBalancingData>());
+			typeof(PurchaseSystemManager).GetField("ItemPurchased", hidden).SetValue(null, null);
+			typeof(PurchaseSystemManager).GetField("PurchaseFailed", hidden).SetValue(null, null);
 		}
 
 		/// <summary>A new start of the program on the same device: PlayerPrefs read back from their file.</summary>
@@ -26,9 +39,9 @@ namespace SarasCookingClass.Tests
 		}
 
 		/// <summary>Starts the game as the host does and runs it until the main menu was asked for.</summary>
-		public static CoreStateMgr Boot()
+		public static CoreStateMgr Boot(Action<GameObject> prefabs = null)
 		{
-			var core = BootScene.Build();
+			var core = BootScene.Build(prefabs);
 			Engine.Frames(2);
 			return core;
 		}

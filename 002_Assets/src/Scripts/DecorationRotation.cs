@@ -30,9 +30,6 @@ public class DecorationRotation : MonoBehaviour {
         // Check if we have 2 touches
         if (Input.touchCount == 2)
         {
-            // Disable the drag object so we don't move the decoration
-            this.transform.parent.gameObject.GetComponent<UIDragObject>().enabled = false;
-
             // Calculate raycast from mouse/finger to see if we selected the decoration
             Ray ray = Camera.mainCamera.ScreenPointToRay(Input.GetTouch(0).position);
             Ray ray2 = Camera.mainCamera.ScreenPointToRay(Input.GetTouch(1).position);
@@ -73,6 +70,9 @@ public class DecorationRotation : MonoBehaviour {
                 m_gestureRotation = 0f;
                 m_FirstTouch = false;
             }
+
+            // Disable the drag object so we don't move the decoration
+            this.transform.parent.gameObject.GetComponent<UIDragObject>().enabled = false;
 
             this.transform.Find("Move").gameObject.SetActive(false);
 

@@ -28,7 +28,7 @@ public class GoToBrandPage : MonoBehaviour
             }
             clickedurl.Add("Recipes played", RecipesWithoutScore + "");
             clickedurl.Add("Bundles unlocked", "" + PlayerOperations.GetBundleCount());
-            DIContainer.GetTrackingService().logEvent("button.clicked.gotoscc1", clickedurl);
+            DIContainer.GetTrackingService().logEvent("button.clicked.gotobrandpage", clickedurl);
 
             ProfileMgr<Player>.GetProfileMgr().SaveCurrentProfile();
 

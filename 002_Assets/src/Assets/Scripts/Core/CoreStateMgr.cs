@@ -70,7 +70,7 @@ public class CoreStateMgr : MonoBehaviour
         {
             return false;
         }
-        return RecipeMgr.m_Recipes.Exists(r => PlayerOperations.GetRecipeType(r.GetRecipeName()) == RecipeType.locked);
+        return RecipeMgr.m_Recipes.Exists(r => PlayerOperations.GetRecipeType(r.GetRecipeName()) != RecipeType.unlocked);
     }
 
     public CookbookData getCookBookForCity(CityBalancingData city)

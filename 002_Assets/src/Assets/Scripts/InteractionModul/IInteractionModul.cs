@@ -210,6 +210,17 @@ public class IInteractionModul : MonoBehaviour
         {
             OnInteractionDoneInvoker(sender, new InterActionModuleInfo(m_BalancingData, m_AssetController.gameObject));
         }
+        else if (OnCompletedInvoker != null)
+        {
+            m_AssetController.OnCompleted += OnAssetCompleted;
+            m_AssetController.RaiseOnInteractionDone(sender, args);
+        }
+    }
+
+    private void OnAssetCompleted(object sender, ItemAssetController.KitchenObjectInfo args)
+    {
+        m_AssetController.OnCompleted -= OnAssetCompleted;
+        RaiseOnCompleted(sender, args);
     }
 
     public InteractionModulBalancingData BalancingData

@@ -731,8 +731,8 @@ public class OptionsStateManager : MonoBehaviour {
 	
 	private void LocaInitializer_LocaChanged(string newLanguage)
 	{
-		m_LanguageIcon.spriteName = "Language_" + newLanguage;
-		m_LanguageLabel.text = LocaHelper.Tr ("mgo_btn_" + newLanguage.ToLower());
+		m_LanguageIcon.spriteName = "Language_" + newLanguage.Replace("English__United_States_", "EnglishUS").Replace("English__United_Kingdom_", "EnglishUK").Replace("Portuguese__Brazil_", "Portuguese");
+		m_LanguageLabel.text = LocaHelper.Tr ("mgo_btn_" + newLanguage.ToLower().Replace("french", "france").Replace("portuguese__brazil_", "portuguese"));
 		DIContainer.GetPlayerPrefsService().SetString("user_language",newLanguage);
 		CoreStateMgr.Instance.LoadingText.text = LocaHelper.Tr("gen_txt_loading");
 

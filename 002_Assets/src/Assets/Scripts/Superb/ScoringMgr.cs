@@ -192,7 +192,7 @@ public class ScoringMgr : MonoBehaviour
             }
         }
 
-        int idx = r.m_BalancingData.Citynumber * act_city.GetOrder() - 1;
+        int idx = (act_city.GetOrder() - 1) * 3 + r.m_BalancingData.Citynumber - 1;
         int p_count = PlayerOperations.GetRecipePlayCount(idx);
 
         int total_ribbon = 0;

@@ -668,6 +668,7 @@ public class DecorationStateMgr : MonoBehaviour {
 			m_DecorationLeftButtonAnim.Play ("Enter");
 			m_DecorationRightButtonAnim.Play ("Enter");
 			m_CategoryAnim.Play ("Enter");	
+			m_ShopButtonAnim.Play ("Enter");
 			m_DecorationAnimControl.m_TutorialButton.Play("Enter");
 			m_DecorationAnimControl.m_DoneButtonAnim.Stop();
 		}
@@ -701,7 +702,7 @@ public class DecorationStateMgr : MonoBehaviour {
 	
 	public void BacktoDecomode ()																										//Go back from Confirmation Overwrite Popup or Picture not satisfied enough
 	{																																	//Go Back to DecomODE
-		string screenShotFullApp = Application.persistentDataPath + "/Screenshot" + m_DishName + "full.png";	//full screenshot file of the current dish
+		string screenShotFullApp = Application.persistentDataPath + "/Screenshot" + m_DishName + (m_AllreadyExist ? "tmp.png" : "full.png");	//new screenshot file of the current dish
 		try {
 			File.Delete (screenShotFullApp);																							//Delete that fault screenshot in Application datapath
 		} catch (Exception e) {

@@ -24,7 +24,7 @@ public class RecipeDetailAnimControl : MonoBehaviour
                 break;
             }
         }
-        int recipeNumber = recipe.m_BalancingData.Citynumber * cityBalancingData.GetOrder() - 1;
+        int recipeNumber = (cityBalancingData.GetOrder() - 1) * 3 + recipe.m_BalancingData.Citynumber - 1;
         PlayerOperations.IncreaseRecipeDetailsVisits(recipeNumber);
 
         Dictionary<string, string> param = new Dictionary<string, string>();

@@ -31,7 +31,7 @@ public class RecipeOverviewAnimControl : MonoBehaviour
                 break;
             }
         }
-        int recipeNumber = recipe.m_BalancingData.Citynumber * cityBalancingData.GetOrder() - 1;
+        int recipeNumber = (cityBalancingData.GetOrder() - 1) * 3 + recipe.m_BalancingData.Citynumber - 1;
         PlayerOperations.IncreaseRecipeOverviewVisits(recipeNumber);
         
 		Dictionary<string, string> param = new Dictionary<string, string>();
@@ -163,7 +163,7 @@ public class RecipeOverviewAnimControl : MonoBehaviour
                     break;
                 }
             }
-            int recipeNumber = recipe.m_BalancingData.Citynumber * cityBalancingData.GetOrder() - 1;
+            int recipeNumber = (cityBalancingData.GetOrder() - 1) * 3 + recipe.m_BalancingData.Citynumber - 1;
             PlayerOperations.IncreaseRecipePlayCount(recipeNumber);
             // Integration of TrackingService
             int visits = PlayerOperations.GetRecipePlayCount(recipeNumber);

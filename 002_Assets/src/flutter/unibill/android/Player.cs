@@ -45,7 +45,19 @@ public class Player : ISerializedPlayerProfile
 
     public List<string> GetUnlockedDecoItems()
     {
-        return UnlockedDecoItems ?? (UnlockedDecoItems = new List<string>());
+        if (UnlockedDecoItems == null)
+        {
+            UnlockedDecoItems = new List<string>();
+            foreach (DecoItemListBalancingData group in BalancingDataProvider.GetDecoitemBalancingData().GetOrderedGroups())
+            {
+                foreach (DecoItemBalancingData item in group.GetOrderedDecoitems())
+                {
+                    if (item.IsStartItem())
+                        UnlockedDecoItems.Add(item.GetSpriteName());
+                }
+            }
+        }
+        return UnlockedDecoItems;
     }
 
     public string GetParserVersion()

@@ -85,6 +85,7 @@ public class MainMenuAnimationControl : MonoBehaviour
                 m_MoreGamesEnding.spriteName = "GirlsGoGames_pl";
                 break;
             case "Portuguese":
+            case "Portuguese__Brazil_":
                 m_MoreGamesAddress.spriteName = "GirlsGoGames_Base";
                 m_MoreGamesEnding.spriteName = "GirlsGoGames_combr";
                 break;
