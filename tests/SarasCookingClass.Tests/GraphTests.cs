@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -139,38 +141,14 @@ namespace SarasCookingClass.Tests
 			Assert.Equal(new[] { "Hit", "NotHit" }, log.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
 		}
 
-		// The final result screen as far as its first second needs it, with the continue button holding the graph.
-		static GameObject ResultScene()
-		{
-			var root = new GameObject("Result");
-			root.SetActive(false);
-			var scoring = root.AddComponent<ScoringMgr>();
-			var result = scoring.m_AnimationControl = root.AddComponent<ResultAnimationControl>();
-			result.m_ScoringControl = scoring;
-			result.m_Score = CookingScene.Anim(CookingScene.Child(root, "Score"), "Enter");
-			CookingScene.Add<UILabel>(root, "Score/Label");
-			result.m_Ribbons = CookingScene.Anim(CookingScene.Child(root, "Ribbons"), "Enter");
-			foreach (string ribbon in new[] { "1_Ribbon1", "2_Ribbon2", "3_Ribbon3" }) CookingScene.Add<UISprite>(root, "Ribbons/" + ribbon + "/Empty/Icon");
-			result.m_SaraCheer = CookingScene.Child(root, "Sara").transform;
-			foreach (string sprite in new[] { "Body/Sprite", "Body/Torso/Sprite", "Body/Torso/Head_Front/Headgear_Italy", "Body/Torso/Head_Front/Headgear_Mexico" })
-				CookingScene.Add<UISprite>(root, "Sara/" + sprite);
-			GameObject button = CookingScene.Child(root, "Continue");
-			button.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 10f);
-			button.AddComponent<Event_UIButtonResultConfirm_Component>();
-			root.SetActive(true);
-			return button;
-		}
-
 		[Fact]
 		public void TheResultConfirmGraphGoesOnToDecorationOnlyForATapOnItsButton()
 		{
 			CookingScene.Cook("recipe_travel3_tiramisu", 3);
 			Animation curtain = CoreStateMgr.Instance.LoadingAnim;
-			GameObject button = null;
-			Application.levelLoading += level => { if (level == "Result") button = ResultScene(); };
-			FingerGestures.Tap(CookingScene.OnScreen(GameObject.Find(GameObjectMgr.GetKitchenObjectName(1))));
-			while (button == null) Engine.Frames(1);
-			Engine.Frames(1);
+			GameObject button = ResultScene.Finish(0f).m_ContinueButtonAnim.gameObject;
+			int worktops = Application.requestedLevels.Count(l => l == "Worktop");
+			DecorationStateMgr.setMaxDeco(50);
 
 			FingerGestures.Tap(new Vector2(10f, 10f));
 			Engine.Frames(1);
@@ -181,6 +159,8 @@ namespace SarasCookingClass.Tests
 			Assert.DoesNotContain("Decoration", Application.requestedLevels);
 			Engine.Step(0.5f);
 			Assert.Contains("Decoration", Application.requestedLevels);
+			Assert.Equal(worktops + 1, Application.requestedLevels.Count(l => l == "Worktop"));
+			Assert.Equal(15, typeof(DecorationStateMgr).GetField("m_MaxDeco", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
 			Assert.Empty(Engine.errors);
 		}
 	}

@@ -169,7 +169,7 @@ public class ResultAnimationControl : MonoBehaviour {
 		{
 			if(m_CountedScore < m_ReachedScore)
 			{
-				m_CountedScore += 18.0f;
+				m_CountedScore = Mathf.Min(m_CountedScore + 18.0f, m_ReachedScore);
 				m_ScoreLabel.text = "+ " + m_CountedScore;
 				
 				if(m_CountedScore >= m_ScoreLow && m_CurrentRibbonState == 0)

@@ -334,6 +334,8 @@ public class ScoringMgr : MonoBehaviour
         Debug.Log("Restart Recipe");
         AudioMgr.Instance.VoiceFadeOut();
 		SceneMgr.Instance.RestartByResultScreen = true;
+        SceneMgr.Instance.LoadedMenuSceneRoots.Remove("Result");
+        Destroy(gameObject);
 
         CoreStateMgr.Instance.Cooking.RestartRecipe();
     }
