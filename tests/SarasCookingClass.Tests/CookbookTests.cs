@@ -5,29 +5,13 @@ using System.Reflection;
 using Bellanor.SarasCookingClass.Services;
 using UnityEngine;
 using Xunit;
+using static SarasCookingClass.Tests.CookingScene;
 
 namespace SarasCookingClass.Tests
 {
 	public class CookbookTests
 	{
 		// ---- the scenes' objects these jobs use, as the scene files hold them ----
-
-		static GameObject Child(GameObject parent, string path)
-		{
-			foreach (string name in path.Split('/'))
-			{
-				Transform found = parent.transform.Find(name);
-				if (found == null)
-				{
-					found = new GameObject(name).transform;
-					found.parent = parent.transform;
-				}
-				parent = found.gameObject;
-			}
-			return parent;
-		}
-
-		static T Add<T>(GameObject parent, string path) where T : Component { return Child(parent, path).AddComponent<T>(); }
 
 		static GameObject Root(string name)
 		{

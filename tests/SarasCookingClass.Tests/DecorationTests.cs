@@ -3,29 +3,13 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static SarasCookingClass.Tests.CookingScene;
 
 namespace SarasCookingClass.Tests
 {
 	public class DecorationTests
 	{
 		// ---- the objects the Main / Decoration / OverwritePopup / ConfirmationPopup / Shop scenes hold ----
-
-		static GameObject Child(GameObject parent, string path)
-		{
-			foreach (string name in path.Split('/'))
-			{
-				Transform found = parent.transform.Find(name);
-				if (found == null)
-				{
-					found = new GameObject(name).transform;
-					found.parent = parent.transform;
-				}
-				parent = found.gameObject;
-			}
-			return parent;
-		}
-
-		static T Add<T>(GameObject parent, string path) where T : Component { return Child(parent, path).AddComponent<T>(); }
 
 		static Animation Anim(GameObject parent, string path, params string[] clips)
 		{

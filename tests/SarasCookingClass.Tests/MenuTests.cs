@@ -6,6 +6,7 @@ using Bellanor.SarasCookingClass.Localization;
 using Bellanor.SarasCookingClass.Services;
 using UnityEngine;
 using Xunit;
+using static SarasCookingClass.Tests.CookingScene;
 
 namespace SarasCookingClass.Tests
 {
@@ -21,14 +22,6 @@ namespace SarasCookingClass.Tests
 		}
 
 		static T Add<T>(GameObject parent, string name) where T : Component { return Child(parent, name).AddComponent<T>(); }
-
-		static Animation Anim(GameObject go, params string[] clips)
-		{
-			var anim = go.AddComponent<Animation>();
-			anim.playAutomatically = false;
-			foreach (string clip in clips) anim.AddClip(new AnimationClip { name = clip, length = 0.5f }, clip);
-			return anim;
-		}
 
 		static T Widget<T>(GameObject panel, string button) where T : Component { return Add<T>(Child(panel, button), typeof(T).Name); }
 
