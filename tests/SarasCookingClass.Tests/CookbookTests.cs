@@ -54,7 +54,7 @@ namespace SarasCookingClass.Tests
 			Child(body, "Body/Torso/Head_Side/Headgear_Mexico");
 		}
 
-		static void BuildScene(string level)
+		internal static void BuildScene(string level)
 		{
 			if (!new[] { "Citybackground", "Main", "Cookbook", "Cooking" }.Contains(level)) return;
 			GameObject root = Root(level == "Citybackground" ? "BackGrounds" : level);

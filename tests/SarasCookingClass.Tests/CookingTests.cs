@@ -84,7 +84,7 @@ namespace SarasCookingClass.Tests
 			return go;
 		}
 
-		static void Prefabs(GameObject gameRoot)
+		internal static void Prefabs(GameObject gameRoot)
 		{
 			s_Prefabs = Child(gameRoot, "Prefabs");
 			s_Prefabs.SetActive(false);
@@ -169,7 +169,7 @@ namespace SarasCookingClass.Tests
 			return go;
 		}
 
-		static void Build(string level)
+		internal static void Build(string level)
 		{
 			var root = new GameObject(level);
 			root.SetActive(false);

@@ -346,7 +346,8 @@ public class CookingStateManager : MonoBehaviour
 	{
 		yield return new WaitForSeconds(time);
 		Debug.Log("Finished Interaction call");
-		m_Source.FinishInteraction();
+		if (!WaitBeforePause)
+			m_Source.FinishInteraction();
 		m_WaitPoint.eulerAngles = new Vector3(0, 0, 0);
 		m_EnableWarning = false;
 		m_EnableShaking = false;

@@ -155,6 +155,9 @@ public class CoreStateMgr : MonoBehaviour
         {
             RecipeMgr.StartRecipe(m_LevelToLoad);
             m_LevelToLoad = string.Empty;
+        }
+        if (Cooking != null && !SceneMgr.Instance.isInMenu)
+        {
             Cooking.EnableUI();
         }
         HideCurtain();
