@@ -49,31 +49,43 @@ namespace SarasCookingClass.Tests
 		public static int Results { get { return Application.requestedLevels.Count(l => l == "Result"); } }
 
 		/// <summary>
-		/// Boots (tutorials seen), starts the recipe through the loading screen as the overview's start button does, goes
-		/// on to the part as the result screen does, taps the intro's continue and runs on (the part's action begins).
+		/// Boots (tutorials seen), starts the recipe, taps the intro's continue and runs on (the part's action begins).
 		/// </summary>
 		public static CookingStateManager Cook(string recipe, int part = 0, float seconds = 1f)
 		{
+			CookingStateManager cooking = Start(recipe, part, true, Build, Prefabs);
+			cooking.TabOnScreen();
+			Engine.Step(seconds);
+			return cooking;
+		}
+
+		/// <summary>
+		/// Boots with the given scenes and prefabs, starts the recipe through the loading screen as the overview's start
+		/// button does and goes on to the part as the result screen does; the part's intro waits for its continue.
+		/// </summary>
+		public static CookingStateManager Start(string recipe, int part, bool tutorialsSeen, Action<string> scenes, Action<GameObject> prefabs)
+		{
 			TestSetup.FirstStart();
-			Application.levelLoading += Build;
-			CoreStateMgr core = TestSetup.Boot(Prefabs);
-			PlayerOperations.DragnDropTutorialFinished();
-			PlayerOperations.WaitingTutorialFinished();
-			PlayerOperations.StirringTutorialFinished();
-			PlayerOperations.SlicingTutorialFinished();
+			Application.levelLoading += scenes;
+			CoreStateMgr core = TestSetup.Boot(prefabs);
+			if (tutorialsSeen)
+			{
+				PlayerOperations.DragnDropTutorialFinished();
+				PlayerOperations.WaitingTutorialFinished();
+				PlayerOperations.StirringTutorialFinished();
+				PlayerOperations.SlicingTutorialFinished();
+			}
 			RecipeMgr.m_ActualCookBook = RecipeMgr.m_AllCookbooks[0];
 			SceneMgr.Instance.isInMenu = false;
 			Application.LoadLevelAdditive("Cooking");
 			core.m_LevelToLoad = recipe;
 			core.DoLoadingScreen(2f);
-			Engine.Step(2.5f);
+			Engine.Step(2.1f);
 			for (int i = 0; i < part; i++)
 			{
 				RecipeMgr.m_ActualRecipe.TryToLoadNextPart();
 				Engine.Frames(1);
 			}
-			core.Cooking.TabOnScreen();
-			Engine.Step(seconds);
 			return core.Cooking;
 		}
 

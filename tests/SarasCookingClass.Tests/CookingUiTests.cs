@@ -32,30 +32,8 @@ namespace SarasCookingClass.Tests
 		/// <summary>Boots, starts the recipe through the loading screen and goes on to the part; the intro waits for continue.</summary>
 		public static CookingStateManager Start(string recipe, int part = 0, bool tutorialsSeen = true)
 		{
-			TestSetup.FirstStart();
 			Application.systemLanguage = SystemLanguage.English;
-			Application.levelLoading += Scenes;
-			Application.levelLoading += Build;
-			CoreStateMgr core = TestSetup.Boot(root => { Prefabs(root); Guides(root); });
-			if (tutorialsSeen)
-			{
-				PlayerOperations.DragnDropTutorialFinished();
-				PlayerOperations.WaitingTutorialFinished();
-				PlayerOperations.StirringTutorialFinished();
-				PlayerOperations.SlicingTutorialFinished();
-			}
-			RecipeMgr.m_ActualCookBook = RecipeMgr.m_AllCookbooks[0];
-			SceneMgr.Instance.isInMenu = false;
-			Application.LoadLevelAdditive("Cooking");
-			core.m_LevelToLoad = recipe;
-			core.DoLoadingScreen(2f);
-			Engine.Step(2.1f);
-			for (int i = 0; i < part; i++)
-			{
-				RecipeMgr.m_ActualRecipe.TryToLoadNextPart();
-				Engine.Frames(1);
-			}
-			return core.Cooking;
+			return CookingScene.Start(recipe, part, tutorialsSeen, level => { Scenes(level); Build(level); }, root => { Prefabs(root); Guides(root); });
 		}
 
 		public static void Click(Component button)
