@@ -1,4 +1,4 @@
-// Stand-in for the Unibill billing store behind IPurchaseSystemWrapper: answers unpaid; only a test's Pay call makes it answer paid.
+// Stand-in for the Unibill billing store behind IPurchaseSystemWrapper: answers unpaid; only a product a test puts in Paid is answered paid.
 using System.Collections.Generic;
 using UnityEngine;
 
