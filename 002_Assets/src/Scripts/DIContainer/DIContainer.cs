@@ -6,16 +6,6 @@ using Bellanor.SarasCookingClass.Services;
 static class DIContainer
 {
     private static IStorageService m_PlayerPrefsService;
-
-    public static IStorageService GetPlayerPrefsService()
-    {
-        if (m_PlayerPrefsService == null)
-        {
-            m_PlayerPrefsService = new PlayerPrefsStorageService();
-        }
-        return m_PlayerPrefsService;
-    }
-
     private static IStorageService m_StorageSystemWrapper;
     private static IPremiumService m_PremiumService;
     private static IAchievementService m_AchievementService;
@@ -34,6 +24,11 @@ static class DIContainer
     public static IStringSerializer GetProfileStringSerializer()
     {
         return m_ProfileStringSerializer ?? (m_ProfileStringSerializer = new ProfileJsonStringSerializer());
+    }
+
+    public static IStorageService GetPlayerPrefsService()
+    {
+        return m_PlayerPrefsService ?? (m_PlayerPrefsService = new PlayerPrefsStorageService());
     }
 
     public static IStorageService GetStorageSystemWrapper()
