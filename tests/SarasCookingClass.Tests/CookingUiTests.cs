@@ -378,8 +378,11 @@ namespace SarasCookingClass.Tests
 			CookingUi.Click(fridge);
 			CookingUi.Drag(Item(1), Item(0));
 			Assert.Equal(10f, RecipeMgr.m_ActualRecipe.getScore());
-			Engine.Step(3f);
+			Engine.Step(4f);
 			Assert.Equal("Worktop", Application.loadedLevelName);
+			Input.keysUp.Add(KeyCode.Escape);
+			Engine.Frames(1);
+			Assert.True(cooking.m_Pause.activeSelf);
 			Assert.Empty(Engine.errors);
 		}
 

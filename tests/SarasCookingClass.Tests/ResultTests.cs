@@ -99,7 +99,8 @@ namespace SarasCookingClass.Tests
 		[Fact]
 		public void BetweenPartsTheResultHidesItselfRunsTheApertureAndStartsTheNextPartWithItsIntro()
 		{
-			CookingScene.Cook(Tiramisu);
+			CookingStateManager cooking = CookingUi.Start(Tiramisu);
+			CookingUi.Continue(cooking);
 			ResultScene.Listen();
 			int worktops = Application.requestedLevels.Count(l => l == "Worktop");
 
@@ -117,6 +118,11 @@ namespace SarasCookingClass.Tests
 			Assert.Contains("GuideMarkerPopup", Application.requestedLevels);
 			Assert.Equal("coffee", Item(1).GetComponent<ItemAssetController>().KitchenObjectData.AssetId);
 			Assert.IsType<SingleTabModul>(Item(1).transform.parent.GetComponent<IInteractionModul>());
+			CookingUi.Click(UnityEngine.Object.FindObjectOfType<GuideMarkerPopupcontrol>().transform.Find("No"));
+			Engine.Step(1f);
+			Input.keysUp.Add(KeyCode.Escape);
+			Engine.Frames(1);
+			Assert.True(cooking.m_Pause.activeSelf);
 			Assert.Empty(Engine.errors);
 		}
 

@@ -27,6 +27,12 @@ public class CoreStateMgr : MonoBehaviour
 
     #endregion
 
+    #region Private Variables
+
+    private bool m_LeaveResultMenu;
+
+    #endregion
+
     #region Public Accessor
 
     public static CoreStateMgr Instance
@@ -137,6 +143,7 @@ public class CoreStateMgr : MonoBehaviour
 
     public void DoAppertureResultWithMenu()
     {
+        m_LeaveResultMenu = true;
         DoApperture();
     }
 
@@ -179,6 +186,12 @@ public class CoreStateMgr : MonoBehaviour
     private void DeactivateCurtain()
     {
         LoadingAnimation.SetActive(false);
+        if (Cooking != null)
+        {
+            Cooking.doApperture = false;
+            if (m_LeaveResultMenu) Cooking.inResultMenu = false;
+        }
+        m_LeaveResultMenu = false;
     }
 
     #endregion
