@@ -102,7 +102,7 @@ namespace SarasCookingClass.Tests
 			Engine.Frames(1);
 			bool done = false;
 
-			score.SetScores("Part 1", 250f, new List<float> { 100f, 200f, 300f });
+			score.SetScores("Part 1", 250f, new List<float> { 100f, 249f, 300f });
 			score.StartShowScores(() => done = true, false);
 			Engine.Step(1f);
 

@@ -134,11 +134,11 @@ public class ScoreControl : MonoBehaviour
 		    if (CurrentStarIndex < ScoresPerStar.Count 
 	            && ScoresPerStar[CurrentStarIndex] < Score)
 		    {
-		        CurrentStarIndex++;
 				if(CurrentStarIndex < StarsSprites.Count)
 				{
 					RaiseOnStarCompleted(this, null);	
 				}
+		        CurrentStarIndex++;
 		    }
 			BaseScore += Score;
 		 	ScoreValueLabel.text = ((int)BaseScore).ToString();
