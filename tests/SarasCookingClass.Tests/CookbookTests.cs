@@ -267,6 +267,7 @@ namespace SarasCookingClass.Tests
 			Assert.Contains("Billing: bundle_city1_recipes not paid", Logged(() => spaghetti.SendMessage("OnClickPreview")));
 			Assert.False(spinner.activeSelf);
 			Assert.True(selection.m_EnableButtons);
+			TestSetup.PaidElsewhere("bundle_city2_recipes");
 			Assert.Equal(RecipeType.buy, PlayerOperations.GetRecipeType(lasagne.m_Name));
 			Assert.Equal(0.5f, lasagne.m_Icon.color.a);
 

@@ -407,6 +407,7 @@ namespace SarasCookingClass.Tests
 
 			Assert.True(main.m_MainAnimControl.m_EnableButtons);
 			Assert.False(main.m_LoadingSpinner.gameObject.activeSelf || CoreStateMgr.Instance.Overlay.activeSelf);
+			TestSetup.PaidElsewhere("bundle_city1_recipes");
 			Assert.Empty(UnlockedRecipes());
 			Assert.False(PlayerOperations.HasMadePurchase());
 			Assert.Empty(Engine.errors);
@@ -422,6 +423,7 @@ namespace SarasCookingClass.Tests
 			try { options.SendMessage("ResetPurchaseButtonClicked"); }
 			finally { BillingStore.Paid.Clear(); }
 			Engine.Step(4.5f);
+			TestSetup.PaidElsewhere("bundle_city2_recipes");
 
 			Assert.Equal(restored == null ? new string[0] : new[] { "recipe_travel4_chickenlasagne", "recipe_travel5_spaghetti", "recipe_travel6_gelato" }, UnlockedRecipes());
 			var main = Root<MainStateMgr>("Main");

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using Bellanor.SarasCookingClass.Services;
 using UnityEngine;
 using Xunit;
 
@@ -44,6 +45,14 @@ namespace SarasCookingClass.Tests
 			var core = BootScene.Build(prefabs);
 			Engine.Frames(2);
 			return core;
+		}
+
+		/// <summary>A paid purchase of the product made elsewhere in the game; the store answers it to whoever listens.</summary>
+		public static void PaidElsewhere(string product)
+		{
+			BillingStore.Paid.Add(product);
+			try { PurchaseSystemManager.PurchaseItem(product); }
+			finally { BillingStore.Paid.Clear(); }
 		}
 	}
 }

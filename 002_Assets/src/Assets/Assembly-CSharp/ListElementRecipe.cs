@@ -198,6 +198,7 @@ public class ListElementRecipe : MonoBehaviour {
         {
             GameObject.Find("/Popup_NoConnection").transform.GetComponent<NoConnectionPopup>().DestroyPopup();
         }
+        PurchaseSystemManager.ItemPurchased -= PurchaseSystemManager_ItemPurchased;
         PurchaseSystemManager.PurchaseFailed -= PurchaseSystemManager_PurchaseFailed;
     }
 

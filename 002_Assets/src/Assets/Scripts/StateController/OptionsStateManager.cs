@@ -317,6 +317,7 @@ public class OptionsStateManager : MonoBehaviour {
 		if(GameObject.Find ("/Popup_NoConnection") != null)
 			GameObject.Find ("/Popup_NoConnection").transform.GetComponent<NoConnectionPopup>().DestroyPopup();
 		
+		PurchaseSystemManager.ItemPurchased -= PurchaseSystemManager_ItemPurchased;
 		PurchaseSystemManager.PurchaseFailed -= PurchaseSystemManager_PurchaseFailed;
 	}
 	

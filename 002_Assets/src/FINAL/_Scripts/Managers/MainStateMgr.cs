@@ -147,6 +147,7 @@ public class MainStateMgr : MonoBehaviour
             GameObject.Find("/Popup_NoConnection").transform.GetComponent<NoConnectionPopup>().DestroyPopup();
         }
 
+        PurchaseSystemManager.ItemPurchased -= PurchaseSystemManager_ItemPurchased;
         PurchaseSystemManager.PurchaseFailed -= PurchaseSystemManager_PurchaseFailed;
     }
 
