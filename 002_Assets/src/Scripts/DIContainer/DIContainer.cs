@@ -11,7 +11,7 @@ static class DIContainer
     private static IAchievementService m_AchievementService;
     private static IInputService m_InputService;
     private static ITrackingService m_TrackingService;
-    private static IAdvertisementSystemWrapper m_AdvertisementSystemWrapper;
+    private static IAdsService m_AdvertisementSystemWrapper;
 
     private static IStringSerializer m_StringSerializer;
     private static IStringSerializer m_ProfileStringSerializer;
@@ -56,7 +56,7 @@ static class DIContainer
         return m_TrackingService ?? (m_TrackingService = new TrackingService());
     }
 
-    public static IAdvertisementSystemWrapper GetAdvertisementSystemWrapper()
+    public static IAdsService GetAdvertisementSystemWrapper()
     {
         return m_AdvertisementSystemWrapper ?? (m_AdvertisementSystemWrapper = new AdsService());
     }

@@ -1,4 +1,3 @@
-global using IAdvertisementSystemWrapper = IAdsService;
 using UnityEngine;
 
 internal interface IAdsService

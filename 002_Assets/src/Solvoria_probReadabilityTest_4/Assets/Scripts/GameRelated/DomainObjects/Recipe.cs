@@ -72,7 +72,7 @@ public class Recipe
         Debug.Log(m_BalancingData.NameId + " Start");
         Dictionary<string, string> properties = new Dictionary<string, string>();
 
-        IAdvertisementSystemWrapper adWrapper = DIContainer.GetAdvertisementSystemWrapper();
+        IAdsService adWrapper = DIContainer.GetAdvertisementSystemWrapper();
         adWrapper.SetShowAds(false);
 
         Debug.Log("Anzahl der Parts: " + m_BalancingData.GetRecipeBalancingData().Count);
