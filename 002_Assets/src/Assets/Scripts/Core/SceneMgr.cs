@@ -347,7 +347,9 @@ public class SceneMgr : MonoBehaviour
                 Transform slot = null;
                 if (s.TryGetSlot(pos.SlotId, out slot))
                 {
-                    slotContainers.Add(InitializeDefaultInteractionModule(pos, slot).m_ContainingSlotContainer);
+                    SlotContainer container = InitializeDefaultInteractionModule(pos, slot).m_ContainingSlotContainer;
+                    if (container != null)
+                        slotContainers.Add(container);
                     found = true;
                     break;
                 }
