@@ -365,6 +365,15 @@ namespace SarasCookingClass.Tests
 			Assert.Equal(start, food.transform.position);
 			Assert.Equal(0, CookingScene.Results);
 
+			var board = new GameObject("Board"); // on the target layer, but no slot of this drop
+			board.layer = LayerMask.NameToLayer("TargetContainer");
+			board.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 1f);
+			board.transform.position = start + new Vector3(0f, -300f, 0f);
+			FingerGestures.DragBegin(from);
+			FingerGestures.DragMove(CookingScene.OnScreen(board));
+			FingerGestures.DragEnd();
+			Assert.Equal(start, food.transform.position);
+
 			FingerGestures.DragBegin(from);
 			FingerGestures.DragMove(CookingScene.OnScreen(plate));
 			FingerGestures.DragEnd();

@@ -421,10 +421,24 @@ public class DragAndDropModul : IInteractionModul
                             {
                                 m_TabInteractionGuide.Deactivate();
                             }
+                            m_IsDragging = false;
                             this.RaiseOnInteractionAborted(this, null);
                         }
                     }
                 }
+            }
+
+            if (m_IsDragging)
+            {
+                m_AssetController.transform.position = m_StartPos;
+                m_AssetController.gameObject.layer = m_StartLayer;
+                if (m_TabInteractionGuide != null)
+                {
+                    m_TabInteractionGuide.gameObject.SetActiveRecursively(true);
+                    m_TabInteractionGuide.Deactivate();
+                }
+                m_IsDragging = false;
+                this.RaiseOnInteractionAborted(this, null);
             }
         }
         m_IsDragging = false;
