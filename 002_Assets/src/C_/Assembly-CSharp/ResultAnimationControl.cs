@@ -64,6 +64,8 @@ public class ResultAnimationControl : MonoBehaviour {
 		
 		m_DecoItem = decoItem;
 		m_newDecoItem = newDecoitem;
+		m_CountedScore = 0.0f;
+		m_CurrentRibbonState = 0;
 		
 		CoreStateMgr.Instance.Cooking.LeaveGameUI();
 		
@@ -299,24 +301,25 @@ public class ResultAnimationControl : MonoBehaviour {
 	{
 			yield return new WaitForSeconds(1.5f);
 			m_SuccessLabel.Play("Success_Enter");
+			Transform successFX = null;
 			
 			if(m_CurrentRibbonState >= 1)
 			{
-				m_ResultSuccessFX = (Transform)Instantiate(m_ResultSuccessFX, m_SuccessLabel.transform.position, m_SuccessLabel.transform.rotation);
-				m_ResultSuccessFX.parent = m_SuccessLabel.transform.Find("FX");
-				m_ResultSuccessFX.localScale = new Vector3(1.0f,1.0f,1.0f);
+				successFX = (Transform)Instantiate(m_ResultSuccessFX, m_SuccessLabel.transform.position, m_SuccessLabel.transform.rotation);
+				successFX.parent = m_SuccessLabel.transform.Find("FX");
+				successFX.localScale = new Vector3(1.0f,1.0f,1.0f);
 			}
 			
 			if(m_CurrentRibbonState >= 3)
 			{
-				m_ResultSuccessAllRibbonsFX = (Transform)Instantiate(m_ResultSuccessAllRibbonsFX, m_SuccessLabel.transform.position, m_SuccessLabel.transform.rotation);
-				m_ResultSuccessAllRibbonsFX.parent = m_SuccessLabel.transform.Find("FX");
-				m_ResultSuccessAllRibbonsFX.localScale = new Vector3(1.0f,1.0f,1.0f);
+				Transform allRibbonsFX = (Transform)Instantiate(m_ResultSuccessAllRibbonsFX, m_SuccessLabel.transform.position, m_SuccessLabel.transform.rotation);
+				allRibbonsFX.parent = m_SuccessLabel.transform.Find("FX");
+				allRibbonsFX.localScale = new Vector3(1.0f,1.0f,1.0f);
 				
 				yield return new WaitForSeconds(2.5f);
 				m_SuccessLabel.Play("Success_Leave");
-				Destroy(m_ResultSuccessAllRibbonsFX.gameObject);
-				Destroy(m_ResultSuccessFX.gameObject);
+				Destroy(allRibbonsFX.gameObject);
+				Destroy(successFX.gameObject);
 				m_Ribbons.Play("Leave");
 				m_Score.Play("Leave");
 				
