@@ -75,6 +75,7 @@ class RecipeMgr
                 m_ActualRecipe.m_RecipeParts[m_ActualRecipe.m_CurrentPartIndex].GoToNextStep();
 
                 SceneMgr.Instance.StartedByCode = false;
+                break;
 	        }
 	        else if (rec.GetRecipeName().ToLower().Equals(recipeName.ToLower()))
 	        {
