@@ -117,7 +117,9 @@ public class GameObjectMgr : MonoBehaviour
             gameobject.transform.localPosition = Vector3.zero;
             gameobject.transform.localRotation = Quaternion.identity;
             gameobject.transform.localScale = Vector3.one;
+            m_FreeGameObjects.Remove(gameobject);
             m_ActiveGameObjects.Add(gameobject);
+            gameobject.name = resultingObjectName;
         }
         else if (KitchenObjectAssetProvider.ContainsAsset(prefabName.ToLower()))
         {
@@ -147,7 +149,9 @@ public class GameObjectMgr : MonoBehaviour
             gameobject.transform.localPosition = Vector3.zero;
             gameobject.transform.localRotation = Quaternion.identity;
             gameobject.transform.localScale = Vector3.one;
+            m_FreeGameObjects.Remove(gameobject);
             m_ActiveGameObjects.Add(gameobject);
+            gameobject.name = resultingObjectName;
         }
         else if (m_PrefabLookup.ContainsKey(prefabName.ToLower()))
         {
