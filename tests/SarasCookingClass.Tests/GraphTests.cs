@@ -29,12 +29,12 @@ namespace SarasCookingClass.Tests
 		[InlineData(typeof(Event_OnDonePourBehind_Component), "PourBehind", "PourBehind_Start", "PourBehind_End", true)]
 		[InlineData(typeof(Event_OnDoneSpill_Component), "Spill", "Spill_Start", "Spill_End", true)]
 		[InlineData(typeof(Event_OnDoneSpice_Component), "Spice", "Spice", null, true)]
-		[InlineData(typeof(Event_OnDoneTurn_Component), "Turn", "Break", null, true)]
+		[InlineData(typeof(Event_OnDoneTurn_Component), "Turn", "Turn", null, true)]
 		[InlineData(typeof(Event_Stir_Component), "Stir", "Stir", null, false)]
 		public void AnItemGraphPlaysItsClipAndFXWhenTheInteractionIsDoneAndItsEndClipAtRemoval(Type graph, string state, string clip, string endClip, bool completes)
 		{
 			CookingScene.Cook("recipe_travel3_tiramisu");
-			var asset = Owner("Item", false, "Turn", clip, endClip ?? "Idle"); // the turn graph asks for "Turn", then plays "Break"
+			var asset = Owner("Item", false, clip, endClip ?? "Idle");
 			var item = asset.AddComponent<ItemAssetController>();
 			item.KitchenObjectData = new KitchenObjectBalancingData { State = state };
 			item.InteractionModuleBalancingData = new InteractionModulBalancingData { EndObject = new KitchenObjectBalancingData { AssetId = "water", Consitency = KitchenObjectConsitency.Fill } };

@@ -38,7 +38,7 @@ public class Event_OnDoneTurn : uScriptLogic
    bool logic_uScriptCon_HasAnimation_False_1 = true;
    uScriptAct_PlayAnimation logic_uScriptAct_PlayAnimation_uScriptAct_PlayAnimation_3 = new uScriptAct_PlayAnimation();
    UnityEngine.GameObject[] logic_uScriptAct_PlayAnimation_Target_3 = new UnityEngine.GameObject [] {};
-   System.String logic_uScriptAct_PlayAnimation_Animation_3 = @"Break";
+   System.String logic_uScriptAct_PlayAnimation_Animation_3 = @"Turn";
    System.Single logic_uScriptAct_PlayAnimation_SpeedFactor_3 = (float) 1;
    UnityEngine.WrapMode logic_uScriptAct_PlayAnimation_AnimWrapMode_3;
    bool logic_uScriptAct_PlayAnimation_StopOtherAnimations_3 = (bool) true;
