@@ -238,6 +238,7 @@ public class AudioMgr : MonoBehaviour
 
     public void PlayStandardVoiceSoundOneShot(string voice, SaraTalkControl tk)
     {
+        CancelInvoke("DeleteVoiceClip");
         // Wir stoppen den vorhandenen Sound, damit der Sound nicht doppelt kommt
         if (m_SoundSource.isPlaying)
         {
@@ -347,6 +348,7 @@ public class AudioMgr : MonoBehaviour
     /// </summary>
     public void PlayVoiceSoundOneShot(string voice, SaraTalkControl tk)
     {
+        CancelInvoke("DeleteVoiceClip");
         // Wir stoppen den vorhandenen Sound, damit der Sound nicht doppelt kommt
         if (m_SoundSource.isPlaying)
         {
