@@ -436,6 +436,7 @@ namespace SarasCookingClass.Tests
 			CookingUi.Continue(cooking);
 			while (cooking.m_Source == null) Engine.Frames(1);
 			float end = Time.realtimeSinceStartup + 6.5f;
+			var zones = (cooking.m_GreatSlider.sliderValue, cooking.m_PerfectSlider.sliderValue);
 
 			Engine.Step(3f);
 			CookingUi.Click(cooking.m_MenuPauseAnim);
@@ -444,6 +445,7 @@ namespace SarasCookingClass.Tests
 			CookingUi.Click(cooking.m_PauseBack);
 			Engine.Step(end + 1f - Time.realtimeSinceStartup);
 			Assert.True(cooking.m_WaitTime.gameObject.activeSelf);
+			Assert.Equal(zones, (cooking.m_GreatSlider.sliderValue, cooking.m_PerfectSlider.sliderValue));
 			Assert.Equal(0f, RecipeMgr.m_ActualRecipe.getScore());
 			Assert.False(cooking.inResultMenu);
 

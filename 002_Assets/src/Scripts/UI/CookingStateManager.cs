@@ -695,6 +695,8 @@ public class CookingStateManager : MonoBehaviour
                 m_WaitTime.Play("Enter");
                 m_TimerIsActive = true;
                 AudioMgr.Instance.PlayWorkingSoundOneShot("clock pop-up");
+                m_GreatSlider.sliderValue = (float)(m_TargetTimeGreat / m_WaitTimeInSec);
+                m_PerfectSlider.sliderValue = (float)(m_TargetTimeGreat / 2 / m_WaitTimeInSec);
 
                 Invoke("InvokeClockTick", 0.1f);
 			
