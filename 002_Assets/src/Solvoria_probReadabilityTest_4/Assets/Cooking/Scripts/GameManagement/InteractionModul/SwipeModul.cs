@@ -62,7 +62,7 @@ public class SwipeModul : IInteractionModul
     private bool CheckSwipeDirection(DirectionTypes direction)
     {
         return direction == m_BalancingData.DirectionType ||
-            (direction == DirectionTypes.Left && m_BalancingData.DirectionType == DirectionTypes.Horizontal);
+            ((direction == DirectionTypes.Left || direction == DirectionTypes.Right) && m_BalancingData.DirectionType == DirectionTypes.Horizontal);
     }
 
     internal SwipeGuide InstanciateSwipeInteractionGuides()
