@@ -63,14 +63,15 @@ public class ReplacementSettingsData
                 foreach (string recipe in ReplacementRecipes[book])
                 {
                     print += "\n Recipe: " + recipe;
-                    print += "\nLow Score: " + ReplacementRecipeScoreLow[recipe];
-                    print += "\nMedium Score: " + ReplacementRecipeScoreMed[recipe];
-                    print += "\nHigh Score: " + ReplacementRecipeScoreHigh[recipe];
-                    print += "\nCityname: " + ReplacementRecipeCityname[recipe];
-                    print += "\nCitynumber: " + ReplacementRecipeCitynumber[recipe];
-                    print += "\nUnlockableDecoItem: " + ReplacementRecipeUnlockableDecoItem[recipe];
-                    print += "\nDecorationMaxItems: " + ReplacementRecipeDecorationMaxItems[recipe];
-                    foreach (string recipePart in ReplacementLoadingSpritePerPart[book])
+                    print += "\nLow Score: " + ValueOrEmpty(ReplacementRecipeScoreLow, recipe);
+                    print += "\nMedium Score: " + ValueOrEmpty(ReplacementRecipeScoreMed, recipe);
+                    print += "\nHigh Score: " + ValueOrEmpty(ReplacementRecipeScoreHigh, recipe);
+                    print += "\nCityname: " + ValueOrEmpty(ReplacementRecipeCityname, recipe);
+                    print += "\nCitynumber: " + ValueOrEmpty(ReplacementRecipeCitynumber, recipe);
+                    print += "\nUnlockableDecoItem: " + ValueOrEmpty(ReplacementRecipeUnlockableDecoItem, recipe);
+                    print += "\nDecorationMaxItems: " + ValueOrEmpty(ReplacementRecipeDecorationMaxItems, recipe);
+                    if (ReplacementLoadingSpritePerPart != null && ReplacementLoadingSpritePerPart.ContainsKey(recipe))
+                    foreach (string recipePart in ReplacementLoadingSpritePerPart[recipe])
                     {
                         print += "\n Part:";
                         foreach (char c in recipePart)
@@ -128,5 +129,11 @@ public class ReplacementSettingsData
         }
 
         return print;
+    }
+
+    private static string ValueOrEmpty<T>(Dictionary<string, T> dict, string key)
+    {
+        T value;
+        return dict != null && dict.TryGetValue(key, out value) ? "" + value : "";
     }
 }
