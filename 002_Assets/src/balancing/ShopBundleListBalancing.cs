@@ -38,7 +38,13 @@ public class ShopBundleListBalancingData
         {
             ShopBundleBalancingData bundle = Bundles[i];
             int order = bundle.GetOrder();
-            orderedBundleList[order-1] = bundle;
+            int j = i;
+            while (j > 0 && orderedBundleList[j-1].GetOrder() > order)
+            {
+                orderedBundleList[j] = orderedBundleList[j-1];
+                j--;
+            }
+            orderedBundleList[j] = bundle;
         }
         return orderedBundleList;
     }
