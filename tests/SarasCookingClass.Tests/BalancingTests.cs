@@ -86,26 +86,19 @@ namespace SarasCookingClass.Tests
 		}
 
 		[Theory]
-		[InlineData("majorversion", false)]
-		[InlineData("moregameslink", false)]
-		[InlineData("cookbooks", false)]
-		[InlineData("recipesminigames", true)]
-		[InlineData("ShopBundleList", true)]
-		public void SettingsMayLackOnlyTheOptionalKeys(string missingKey, bool aborts)
+		[InlineData("majorversion")]
+		[InlineData("moregameslink")]
+		[InlineData("cookbooks")]
+		[InlineData("recipesminigames")]
+		[InlineData("ShopBundleList")]
+		public void SettingsMayLackAnyOfTheirSections(string missingKey)
 		{
 			string[] entries = { "'majorversion':'1'", "'moregameslink':'url'", "'cookbooks':{}", "'recipesminigames':{}", "'recipes':{}", "'partsprites':{}", "'ItemList':{}", "'CityList':{}", "'StartingCurrency':'5'", "'ShopBundleList':{}" };
 			string json = "{" + string.Join(",", entries.Where(e => !e.StartsWith("'" + missingKey + "'"))) + "}";
 			try
 			{
-				if (aborts)
-				{
-					Assert.Throws<KeyNotFoundException>(() => Replace(json));
-				}
-				else
-				{
-					Replace(json);
-					Assert.Equal(5f, BalancingDataProvider.GetStartingCurrency());
-				}
+				Replace(json);
+				Assert.Equal(5f, BalancingDataProvider.GetStartingCurrency());
 			}
 			finally
 			{

@@ -70,7 +70,7 @@ public class BalancingDataProvider
 
     private static void GetStepMinigameSetupFromSettings(JsonData data)
     {
-        if (data["recipesminigames"] != null)
+        if (((IDictionary)data).Contains("recipesminigames") && data["recipesminigames"] != null)
         {
             replacementSettingsData.ReplacementMinigameTimePerStep =
                 new Dictionary<string, List<string>>();
@@ -128,7 +128,7 @@ public class BalancingDataProvider
 
     private static void GetDecoItemList(JsonData data)
     {
-        if (data["ItemList"] != null)
+        if (((IDictionary)data).Contains("ItemList") && data["ItemList"] != null)
         {
             replacementSettingsData.ReplacementDecorationGroupOrder = new Dictionary<string, int>();
             replacementSettingsData.ReplacementDecorationIsStartItem = new Dictionary<string, bool>();
@@ -162,7 +162,7 @@ public class BalancingDataProvider
 
     private static void GetStartingCurrency(JsonData data)
     {
-        if (data["StartingCurrency"] != null)
+        if (((IDictionary)data).Contains("StartingCurrency") && data["StartingCurrency"] != null)
         {
             startingCurrency = (float)System.Convert.ToDouble((string)data["StartingCurrency"]);
         }
@@ -170,7 +170,7 @@ public class BalancingDataProvider
 
     private static void GetCityList(JsonData data)
     {
-        if (data["CityList"] != null)
+        if (((IDictionary)data).Contains("CityList") && data["CityList"] != null)
         {
             replacementSettingsData.ReplacementCityOrder = new Dictionary<string, int>();
 
@@ -189,7 +189,7 @@ public class BalancingDataProvider
 
     private static void GetPartLoadingSpritesFromSettings(JsonData data)
     {
-        if (data["partsprites"] != null)
+        if (((IDictionary)data).Contains("partsprites") && data["partsprites"] != null)
         {
             replacementSettingsData.ReplacementLoadingSpritePerPart = new Dictionary<string, List<string>>();
             foreach (DictionaryEntry recipeName in (IDictionary)data["partsprites"])
@@ -248,7 +248,7 @@ public class BalancingDataProvider
 
     private static void GetRecipeScoresFromSettings(JsonData data)
     {
-        if (data["recipes"] != null)
+        if (((IDictionary)data).Contains("recipes") && data["recipes"] != null)
         {
             replacementSettingsData.ReplacementRecipeScoreLow = new Dictionary<string, int>();
             replacementSettingsData.ReplacementRecipeScoreMed = new Dictionary<string, int>();
@@ -281,7 +281,7 @@ public class BalancingDataProvider
 
     private static void GetShopBundlesFromSettings(JsonData data)
     {
-        if (data["ShopBundleList"] != null)
+        if (((IDictionary)data).Contains("ShopBundleList") && data["ShopBundleList"] != null)
         {
             replacementSettingsData.ReplacementBundleItem1 = new Dictionary<string, string>();
             replacementSettingsData.ReplacementBundleItem2 = new Dictionary<string, string>();
