@@ -469,7 +469,7 @@ public class Event_OnDonePour : uScriptLogic
 	uScriptCon_HasAnimation logic_uScriptCon_HasAnimation_uScriptCon_HasAnimation_13 = new uScriptCon_HasAnimation();
 	
 	//node uScriptCon_HasAnimation13 member variables
-	private string logic_uScriptCon_HasAnimation_Animation_13 = "Pour_Start";
+	private string logic_uScriptCon_HasAnimation_Animation_13 = "Pour_End";
 	private bool logic_uScriptCon_HasAnimation_True_13 = true;
 	private bool logic_uScriptCon_HasAnimation_False_13 = true;
 	private GameObject logic_uScriptCon_HasAnimation_Target_13 = null;
