@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Serialization;
 
 #pragma warning disable 168
@@ -33,19 +34,6 @@ public class ShopBundleListBalancingData
 
     public ShopBundleBalancingData[] GetOrderedBundleList()
     {
-        ShopBundleBalancingData[] orderedBundleList = new ShopBundleBalancingData[Bundles.Count];
-        for (int i = 0; i < Bundles.Count; i++)
-        {
-            ShopBundleBalancingData bundle = Bundles[i];
-            int order = bundle.GetOrder();
-            int j = i;
-            while (j > 0 && orderedBundleList[j-1].GetOrder() > order)
-            {
-                orderedBundleList[j] = orderedBundleList[j-1];
-                j--;
-            }
-            orderedBundleList[j] = bundle;
-        }
-        return orderedBundleList;
+        return Bundles.OrderBy(b => b.GetOrder()).ToArray();
     }
 }
