@@ -409,21 +409,6 @@ public class DragAndDropModul : IInteractionModul
                             FinishInteraction();
                             m_Step.m_StartTime = DateTime.Now;
                         }
-                        else
-                        {
-                            m_AssetController.transform.position = m_StartPos;
-                            m_AssetController.gameObject.layer = m_StartLayer;
-                            if (m_TabInteractionGuide != null)
-                            {
-                                m_TabInteractionGuide.gameObject.SetActiveRecursively(true);
-                            }
-                            if (m_TabInteractionGuide != null)
-                            {
-                                m_TabInteractionGuide.Deactivate();
-                            }
-                            m_IsDragging = false;
-                            this.RaiseOnInteractionAborted(this, null);
-                        }
                     }
                 }
             }
