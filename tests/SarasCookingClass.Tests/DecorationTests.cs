@@ -190,7 +190,7 @@ namespace SarasCookingClass.Tests
 		{
 			var icon = d.m_DecoList.transform.GetChild(0).gameObject;
 			icon.SendMessage("DecorationSelected");
-			Engine.Frames(1);
+			Engine.Step(0.25f);
 			var item = icon.GetComponent<UIDragObject>().target.gameObject;
 			icon.SendMessage("OnDrag", new Vector2(dx, dy));
 			Input.mouseButtonsUp[0] = true;
@@ -268,6 +268,14 @@ namespace SarasCookingClass.Tests
 		public void HoldingAnIconPlacesACopyThatFollowsTheFingerUntilTheLimitPromptsThePhoto()
 		{
 			var d = EnterFromMenu();
+			var icon = d.m_DecoList.transform.GetChild(0).gameObject;
+			icon.SendMessage("DecorationSelected");
+			Engine.Frames(1);
+			Assert.Equal(0, PlacedItems());
+			Input.mousePosition = new Vector3(20, 0, 0);
+			Engine.Step(0.25f);
+			Assert.Equal(0, PlacedItems());
+			Input.mousePosition = Vector3.zero;
 
 			var item = Place(d, 300, 250);
 			Assert.Equal("wrappedcandy", item.GetComponentInChildren<UISprite>().spriteName);

@@ -8,7 +8,7 @@ public class DecorationDragControl : MonoBehaviour {
 
     private bool m_timerEnabled; // flag to enable or disable the timer
     private float m_timer; // timer value
-    private float m_timerTrashhold; // trashhold for the timer in seconds to go to drag
+    private float m_timerTrashhold = 0.2f; // trashhold for the timer in seconds to go to drag
     private float m_treshholdDistance = 15f; // distance max in pixels
     private Vector3 m_pressPosition; // position where the button was stroke
 	
