@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ToolContoller : MonoBehaviour
+public class ToolController : MonoBehaviour
 {
 	
 	public ItemAssetController m_AssetController;
